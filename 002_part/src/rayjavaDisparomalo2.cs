@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class rayjavaDisparomalo2 : MonoBehaviour
+{
+	public GameObject newObject;
+	public GameObject target2;
+	public AudioClip clip;
+	public int layerMask;
+	public object scriptEnemigo;
+	public rayjavaDisparomalo2()
+	{
+		// 256 is bit 8, so raycasts hit layer 8 only.
+		layerMask = 256;
+	}
+	public virtual void Main ()
+	{
+	}
+}

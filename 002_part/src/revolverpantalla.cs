@@ -1,0 +1,74 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class revolverpantalla : MonoBehaviour
+{
+	public Texture2D numero0;
+	public Texture2D numero1;
+	public Texture2D numero2;
+	public Texture2D numero3;
+	public Texture2D numero4;
+	public Texture2D numero5;
+	public Texture2D numero6;
+	public virtual void Start ()
+	{
+		// Each scene starts with six shots.
+		rayjavaDisparo.disparo = 6;
+	}
+	public virtual void Update ()
+	{
+		// Only whole values from 0 to 6 change the texture; any other value keeps the last one
+		// shown.
+		float value = rayjavaDisparo.disparo;
+		if (((value == 6)))
+		{
+			((global::UnityEngine.Component) this).guiTexture.texture = numero6;
+		}
+		else
+		{
+			if (((value == 5)))
+			{
+				((global::UnityEngine.Component) this).guiTexture.texture = numero5;
+			}
+			else
+			{
+				if (((value == 4)))
+				{
+					((global::UnityEngine.Component) this).guiTexture.texture = numero4;
+				}
+				else
+				{
+					if (((value == 3)))
+					{
+						((global::UnityEngine.Component) this).guiTexture.texture = numero3;
+					}
+					else
+					{
+						if (((value == 2)))
+						{
+							((global::UnityEngine.Component) this).guiTexture.texture = numero2;
+						}
+						else
+						{
+							if (((value == 1)))
+							{
+								((global::UnityEngine.Component) this).guiTexture.texture = numero1;
+							}
+							else
+							{
+								if (((value == 0)))
+								{
+									((global::UnityEngine.Component) this).guiTexture.texture = numero0;
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+	}
+	public virtual void Main ()
+	{
+	}
+}

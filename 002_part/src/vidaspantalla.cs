@@ -1,0 +1,61 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class vidaspantalla : MonoBehaviour
+{
+	public Texture2D numero0;
+	public Texture2D numero1;
+	public Texture2D numero2;
+	public Texture2D numero3;
+	public Texture2D numero4;
+	public Texture2D numero5;
+	public virtual void Update ()
+	{
+		// Only whole values from 0 to 5 change the texture; any other value, such as a negative
+		// count, keeps the last one shown.
+		float value = contadorvidas.toques;
+		if (((value == 5)))
+		{
+			((global::UnityEngine.Component) this).guiTexture.texture = numero5;
+		}
+		else
+		{
+			if (((value == 4)))
+			{
+				((global::UnityEngine.Component) this).guiTexture.texture = numero4;
+			}
+			else
+			{
+				if (((value == 3)))
+				{
+					((global::UnityEngine.Component) this).guiTexture.texture = numero3;
+				}
+				else
+				{
+					if (((value == 2)))
+					{
+						((global::UnityEngine.Component) this).guiTexture.texture = numero2;
+					}
+					else
+					{
+						if (((value == 1)))
+						{
+							((global::UnityEngine.Component) this).guiTexture.texture = numero1;
+						}
+						else
+						{
+							if (((value == 0)))
+							{
+								((global::UnityEngine.Component) this).guiTexture.texture = numero0;
+							}
+						}
+					}
+				}
+			}
+		}
+	}
+	public virtual void Main ()
+	{
+	}
+}
