@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public partial class raycast : MonoBehaviour
+{
+	private Vector2 Offset;
+}
