@@ -18,6 +18,34 @@ public class rayjavaDisparo : MonoBehaviour
 		// 256 is bit 8, so raycasts hit layer 8 only.
 		layerMask = 256;
 	}
+	public virtual void Update ()
+	{
+		foreach (Touch touch in Input.touches)
+		{
+			if (touch.phase == global::UnityEngine.TouchPhase.Began)
+			{
+				if (disparo > 0)
+				{
+					disparo--;
+					AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));
+					Ray ray = global::UnityEngine.Camera.main.ScreenPointToRay (touch.position);
+					global::UnityEngine.RaycastHit hit = new RaycastHit ();
+					if (global::UnityEngine.Physics.Raycast (ray, out hit, layerMask))
+					{
+						global::UnityEngine.Object.Instantiate (newObject, hit.point, ((global::UnityEngine.Component) this).transform.rotation);
+						if (((global::UnityEngine.Component) hit.transform).tag == "Finish")
+						{
+							global::UnityEngine.Object.Destroy (((global::UnityEngine.Component) hit.transform).gameObject);
+						}
+					}
+				}
+				else
+				{
+					AudioSource.PlayClipAtPoint (clipreload, new Vector3 (5, 1, 2));
+				}
+			}
+		}
+	}
 	public virtual void Main ()
 	{
 	}

@@ -13,6 +13,13 @@ public class rayjavaDisparomalo1 : MonoBehaviour
 		// 256 is bit 8, so raycasts hit layer 8 only.
 		layerMask = 256;
 	}
+	public virtual void Update ()
+	{
+		AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));
+		global::UnityEngine.Object.Instantiate (newObject, ((global::UnityEngine.Component) this).transform.position, ((global::UnityEngine.Component) this).transform.rotation);
+		contadorvidas.toques--;
+		((global::UnityEngine.Behaviour) this).enabled = false;
+	}
 	public virtual void Main ()
 	{
 	}
