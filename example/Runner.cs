@@ -61,9 +61,10 @@ public static class Runner
 	{
 		if (w[0] == "object")
 		{
-			new GameObject (w[1]).transform.position = new Vector3 (N (w[2]), N (w[3]), N (w[4]));
+			GameObject o = new GameObject (w[1]);
+			o.transform.position = new Vector3 (N (w[2]), N (w[3]), N (w[4]));
 			if (w.Length > 5)
-				Find (w[1]).tag = w[5];
+				o.tag = w[5];
 			return;
 		}
 		Type type = typeof (raycast).Assembly.GetType (w[2]) ?? typeof (Camera).Assembly.GetType ("UnityEngine." + w[2]);
