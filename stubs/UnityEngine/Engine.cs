@@ -64,7 +64,10 @@ namespace UnityEngine
 			{
 				b.started = true;
 				if (Send (b, "Start") is IEnumerator body)
-					Step (new Routine { owner = b, body = body });
+				{
+					routines.Add (new Routine { owner = b, body = body });
+					Step (routines[routines.Count - 1]);
+				}
 			}
 			now += Time.deltaTime;
 			foreach (MonoBehaviour b in Scripts ().Where (b => b.enabled && b.started))
@@ -73,7 +76,7 @@ namespace UnityEngine
 				if (o.rigidbody != null)
 					o.transform.position = o.transform.position + o.rigidbody.velocity * Time.deltaTime;
 			foreach (Routine r in routines.ToList ())
-				if (routines.Contains (r) && now >= r.wake - 1e-5)
+				if (now >= r.wake - 1e-5)
 					Step (r);
 			GUI.drawn.Clear ();
 			foreach (MonoBehaviour b in Scripts ().Where (b => b.enabled && b.started))
@@ -139,8 +142,6 @@ namespace UnityEngine
 				return;
 			}
 			r.wake = now + ((r.body.Current as WaitForSeconds)?.seconds ?? 0);
-			if (!routines.Contains (r))
-				routines.Add (r);
 		}
 
 		static void Fail (MonoBehaviour b, string message, Exception e) => Out.WriteLine (b.name + " " + b.GetType ().Name + "." + message + ": " + e.GetType ().Name + ": " + e.Message);
