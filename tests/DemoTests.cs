@@ -21,6 +21,7 @@ public class DemoTests
 	{
 		string output = Run (Cube + "add Cube Rigidbody\nobject Pusher -3 0 0\nadd Pusher raycast\nplay 0\nrun 1\nshow");
 		Assert.Contains ("Cube (1.74, 1.74, 1.74)", output);
+		Assert.Equal ("", Run (Cube + "object Pusher -3 0 0\nadd Pusher raycast\nplay 0\nrun 0.02"));
 	}
 
 	[Fact]

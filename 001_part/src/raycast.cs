@@ -15,7 +15,8 @@ public partial class raycast : MonoBehaviour
 	    // collider hit every frame.
 	    if ( Physics.Raycast( transform.position, transform.right, out hit,Mathf.Infinity)) {
             // apply a force to the rigidbody of the transform hit
-            hit.transform.gameObject.rigidbody.AddForce(new Vector3(5,5,5));
+            if (hit.transform.gameObject.rigidbody != null)
+                hit.transform.gameObject.rigidbody.AddForce(new Vector3(5,5,5));
 
 
          }
