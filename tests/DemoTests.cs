@@ -25,10 +25,10 @@ public class DemoTests
 	}
 
 	[Fact]
-	public void TouchShiftsTheHitObjectByTheOffset ()
+	public void TouchDragsTheHitObjectKeepingTheOffset ()
 	{
-		string output = Run (Cube + "object Dragger 0 3 0\nadd Dragger raycast\nplay 0\ntouch 550 400\nrun 0.02\nshow");
-		Assert.Contains ("Cube (-0.49, 2.79, 0)", output);
+		string output = Run (Cube + "object Dragger 0 3 0\nadd Dragger raycast\nplay 0\ntouch 550 400\nrun 0.02\ntouch 550 400 moved\nrun 0.02\ntouch 540 420 moved\nrun 0.02\nshow");
+		Assert.Contains ("Cube (-0.13, 0.26, 0)", output);
 	}
 
 	[Fact]

@@ -30,11 +30,10 @@ public partial class raycast : MonoBehaviour
 
                 // Offset is captured only when a touch begins, then reused while that touch moves.
                 if(t.phase==TouchPhase.Began)
-                    Offset = new Vector2(hitt.point.x - transform.position.x, hitt.point.y - transform.position.y);
+                    Offset = new Vector2(hitt.point.x - hitt.transform.position.x, hitt.point.y - hitt.transform.position.y);
 
-                // Shifts the hit object by the offset each frame rather than setting it to the
-                // touch point.
-                hitt.transform.position = new Vector3(hitt.transform.position.x - Offset.x, hitt.transform.position.y - Offset.y, hitt.transform.position.z);
+                // Sets the hit object to the touch point less the offset, so it follows the touch.
+                hitt.transform.position = new Vector3(hitt.point.x - Offset.x, hitt.point.y - Offset.y, hitt.transform.position.z);
 
 
              }
