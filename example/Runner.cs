@@ -65,6 +65,8 @@ public static class Runner
 			o.transform.position = new Vector3 (N (w[2]), N (w[3]), N (w[4]));
 			if (w.Length > 5)
 				o.tag = w[5];
+			if (w.Length > 6)
+				o.layer = int.Parse (w[6]);
 			return;
 		}
 		Type type = typeof (raycast).Assembly.GetType (w[2]) ?? typeof (Camera).Assembly.GetType ("UnityEngine." + w[2]);

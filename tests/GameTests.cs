@@ -4,7 +4,7 @@ using static DemoTests;
 public class GameTests
 {
 	const string Player = "level 5\n" + Camera + "object Player 0 0 -9\nadd Player rayjavaDisparo\nset Player rayjavaDisparo newObject Hole\n" +
-		"set Player rayjavaDisparo clip shot\nset Player rayjavaDisparo clipreload empty\nobject Hole 0 0 20\nobject Cube 0 0 0 Finish\nadd Cube BoxCollider\n";
+		"set Player rayjavaDisparo clip shot\nset Player rayjavaDisparo clipreload empty\nobject Hole 0 0 20\nobject Cube 0 0 0 Finish 8\nadd Cube BoxCollider\nobject Decoy 0 0 -1 Finish\nadd Decoy BoxCollider\n";
 	const string Enemies = "object Bad1 -2 0 5\nadd Bad1 rayjavaDisparomalo1\nadd Bad1 duelosindisparar\nset Bad1 rayjavaDisparomalo1 newObject Flash\nset Bad1 rayjavaDisparomalo1 clip bang\n" +
 		"object Bad2 2 0 5\nadd Bad2 rayjavaDisparomalo2\nadd Bad2 duelosindisparar1\nset Bad2 rayjavaDisparomalo2 newObject Flash\nset Bad2 rayjavaDisparomalo2 clip bang\nobject Flash 0 0 50\n" +
 		"add Player contadorvidas\nset Player contadorvidas target Player\nset Player contadorvidas clip2 over\nadd Player pause\n";
@@ -91,7 +91,7 @@ public class GameTests
 	[Fact]
 	public void PlainShotMarksEveryHitAndDestroysOnlyFinish ()
 	{
-		string output = Run (Player + "add Player rayjava\nset Player rayjava newObject Hole\nset Player rayjavaDisparo enabled false\nobject Wall 3 0 0\nadd Wall BoxCollider\nplay 5\ntouch 512 384\ntouch 741 384\nrun 0.02");
+		string output = Run (Player + "add Player rayjava\nset Player rayjava newObject Hole\nset Player rayjavaDisparo enabled false\nobject Wall 3 0 0 Untagged 8\nadd Wall BoxCollider\nplay 5\ntouch 512 384\ntouch 741 384\nrun 0.02");
 		Assert.Equal ("instantiate Hole at (0, 0, -0.5)\ninstantiate Hole at (2.98, 0, -0.5)\ndestroy Cube\n", output);
 	}
 

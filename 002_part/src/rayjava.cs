@@ -20,7 +20,7 @@ public class rayjava : MonoBehaviour
 			{
 				Ray ray = global::UnityEngine.Camera.main.ScreenPointToRay (touch.position);
 				global::UnityEngine.RaycastHit hit = new RaycastHit ();
-				if (global::UnityEngine.Physics.Raycast (ray, out hit, layerMask))
+				if (global::UnityEngine.Physics.Raycast (ray, out hit, global::UnityEngine.Mathf.Infinity, layerMask))
 				{
 					global::UnityEngine.Object.Instantiate (newObject, hit.point, ((global::UnityEngine.Component) this).transform.rotation);
 					// Only objects tagged "Finish" are destroyed; every hit still spawns newObject

@@ -30,7 +30,7 @@ public class rayjavaDisparo : MonoBehaviour
 					AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));
 					Ray ray = global::UnityEngine.Camera.main.ScreenPointToRay (touch.position);
 					global::UnityEngine.RaycastHit hit = new RaycastHit ();
-					if (global::UnityEngine.Physics.Raycast (ray, out hit, layerMask))
+					if (global::UnityEngine.Physics.Raycast (ray, out hit, global::UnityEngine.Mathf.Infinity, layerMask))
 					{
 						global::UnityEngine.Object.Instantiate (newObject, hit.point, ((global::UnityEngine.Component) this).transform.rotation);
 						if (((global::UnityEngine.Component) hit.transform).tag == "Finish")

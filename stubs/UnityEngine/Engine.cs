@@ -212,11 +212,11 @@ namespace UnityEngine
 	public static class Physics
 	{
 		public static bool Raycast (Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) => Raycast (new Ray (origin, direction), out hitInfo, maxDistance);
-		public static bool Raycast (Ray ray, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity)
+		public static bool Raycast (Ray ray, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = -1)
 		{
 			hitInfo = new RaycastHit ();
 			float nearest = maxDistance;
-			foreach (GameObject o in Engine.objects.Where (o => o.GetComponent (typeof (BoxCollider)) != null))
+			foreach (GameObject o in Engine.objects.Where (o => o.GetComponent (typeof (BoxCollider)) != null && (layerMask & 1 << o.layer) != 0))
 			{
 				float near = float.NegativeInfinity, far = float.PositiveInfinity;
 				for (int i = 0; i < 3; i++)

@@ -48,6 +48,7 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		public string tag = "Untagged";
+		public int layer;
 		public readonly List<Component> components = new List<Component> ();
 		public Transform transform;
 		public GameObject (string name)
