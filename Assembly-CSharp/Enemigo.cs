@@ -21,8 +21,8 @@ public class Enemigo : MonoBehaviour
 			// Read each pass, so a change to segundos applies from the next wait.
 			espera = segundos;
 			yield return new WaitForSeconds (espera);
-			((global::UnityEngine.Behaviour) ((rayjavaDisparomalo1) target.GetComponent(typeof(rayjavaDisparomalo1)))).enabled = true;
-			((global::UnityEngine.Behaviour) ((rayjavaDisparomalo2) target2.GetComponent(typeof(rayjavaDisparomalo2)))).enabled = true;
+			((rayjavaDisparomalo1) target.GetComponent(typeof(rayjavaDisparomalo1))).enabled = true;
+			((rayjavaDisparomalo2) target2.GetComponent(typeof(rayjavaDisparomalo2))).enabled = true;
 			global::UnityEngine.AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));
 		}
 	}

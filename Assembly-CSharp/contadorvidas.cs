@@ -30,8 +30,8 @@ public class contadorvidas : MonoBehaviour
 		if (toques <= 0)
 		{
 			AudioSource.PlayClipAtPoint (clip2, new Vector3 (5, 1, 2));
-			((global::UnityEngine.Behaviour) ((rayjavaDisparo) target.GetComponent(typeof(rayjavaDisparo)))).enabled = false;
-			((global::UnityEngine.Behaviour) ((pause) target.GetComponent(typeof(pause)))).enabled = false;
+			((rayjavaDisparo) target.GetComponent(typeof(rayjavaDisparo))).enabled = false;
+			((pause) target.GetComponent(typeof(pause))).enabled = false;
 			// Freezes play behind the continue screen.
 			Time.timeScale = 0;
 			GUI.Box (new Rect (200, 0, 320, 80), "Continue", guiSkin);
@@ -41,15 +41,15 @@ public class contadorvidas : MonoBehaviour
 				// Time and both scripts are restored before the current scene reloads, so the
 				// replay is not frozen.
 				Time.timeScale = 1.0f;
-				((global::UnityEngine.Behaviour) ((pause) target.GetComponent(typeof(pause)))).enabled = true;
-				((global::UnityEngine.Behaviour) ((rayjavaDisparo) target.GetComponent(typeof(rayjavaDisparo)))).enabled = true;
+				((pause) target.GetComponent(typeof(pause))).enabled = true;
+				((rayjavaDisparo) target.GetComponent(typeof(rayjavaDisparo))).enabled = true;
 				Application.LoadLevel (Application.loadedLevel);
 			}
 			if (GUI.Button (new Rect (200, 340, 320, 80), "Exit", guiSkin3))
 			{
 				Time.timeScale = 1.0f;
-				((global::UnityEngine.Behaviour) ((pause) target.GetComponent(typeof(pause)))).enabled = true;
-				((global::UnityEngine.Behaviour) ((rayjavaDisparo) target.GetComponent(typeof(rayjavaDisparo)))).enabled = true;
+				((pause) target.GetComponent(typeof(pause))).enabled = true;
+				((rayjavaDisparo) target.GetComponent(typeof(rayjavaDisparo))).enabled = true;
 				AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));
 				Application.LoadLevel (0);
 			}

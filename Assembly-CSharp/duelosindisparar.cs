@@ -11,10 +11,10 @@ public class duelosindisparar : MonoBehaviour
 	public System.Collections.IEnumerator Start ()
 	{
 		yield return new WaitForSeconds (3);
-		((global::UnityEngine.Behaviour) ((rayjavaDisparomalo1) ((global::UnityEngine.Component) this).GetComponent(typeof(rayjavaDisparomalo1)))).enabled = true;
+		((rayjavaDisparomalo1) GetComponent(typeof(rayjavaDisparomalo1))).enabled = true;
 	}
 	public virtual void Main ()
 	{
-		((global::UnityEngine.Behaviour) ((rayjavaDisparomalo1) ((global::UnityEngine.Component) this).GetComponent(typeof(rayjavaDisparomalo1)))).enabled = false;
+		((rayjavaDisparomalo1) GetComponent(typeof(rayjavaDisparomalo1))).enabled = false;
 	}
 }

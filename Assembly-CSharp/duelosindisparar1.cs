@@ -11,10 +11,10 @@ public class duelosindisparar1 : MonoBehaviour
 	public System.Collections.IEnumerator Start ()
 	{
 		yield return new WaitForSeconds (3);
-		((global::UnityEngine.Behaviour) ((rayjavaDisparomalo2) ((global::UnityEngine.Component) this).GetComponent(typeof(rayjavaDisparomalo2)))).enabled = true;
+		((rayjavaDisparomalo2) GetComponent(typeof(rayjavaDisparomalo2))).enabled = true;
 	}
 	public virtual void Main ()
 	{
-		((global::UnityEngine.Behaviour) ((rayjavaDisparomalo2) ((global::UnityEngine.Component) this).GetComponent(typeof(rayjavaDisparomalo2)))).enabled = false;
+		((rayjavaDisparomalo2) GetComponent(typeof(rayjavaDisparomalo2))).enabled = false;
 	}
 }

@@ -15,7 +15,7 @@ public class pause : MonoBehaviour
 		// on the menu do not fire.
 		if (!isPaused && GUI.Button (new Rect (0, 0, 160, 80), ".", guiSkin))
 		{
-			((global::UnityEngine.Behaviour) ((rayjavaDisparo) ((global::UnityEngine.Component) this).GetComponent(typeof(rayjavaDisparo)))).enabled = false;
+			((rayjavaDisparo) GetComponent(typeof(rayjavaDisparo))).enabled = false;
 			AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));
 			Time.timeScale = 0;
 			isPaused = true;
@@ -27,7 +27,7 @@ public class pause : MonoBehaviour
 				AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));
 				// Resuming restores time and shooting together.
 				Time.timeScale = 1.0f;
-				((global::UnityEngine.Behaviour) ((rayjavaDisparo) ((global::UnityEngine.Component) this).GetComponent(typeof(rayjavaDisparo)))).enabled = true;
+				((rayjavaDisparo) GetComponent(typeof(rayjavaDisparo))).enabled = true;
 				isPaused = false;
 			}
 			if (GUI.Button (new Rect (200, 240, 320, 80), ".", guiSkin3))

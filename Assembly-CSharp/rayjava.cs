@@ -22,12 +22,12 @@ public class rayjava : MonoBehaviour
 				global::UnityEngine.RaycastHit hit = new RaycastHit ();
 				if (global::UnityEngine.Physics.Raycast (ray, out hit, global::UnityEngine.Mathf.Infinity, layerMask))
 				{
-					global::UnityEngine.Object.Instantiate (newObject, hit.point, ((global::UnityEngine.Component) this).transform.rotation);
+					global::UnityEngine.Object.Instantiate (newObject, hit.point, transform.rotation);
 					// Only objects tagged "Finish" are destroyed; every hit still spawns newObject
 					// where it hit.
-					if (((global::UnityEngine.Component) hit.transform).tag == "Finish")
+					if (hit.transform.tag == "Finish")
 					{
-						global::UnityEngine.Object.Destroy (((global::UnityEngine.Component) hit.transform).gameObject);
+						global::UnityEngine.Object.Destroy (hit.transform.gameObject);
 					}
 				}
 			}

@@ -32,10 +32,10 @@ public class rayjavaDisparo : MonoBehaviour
 					global::UnityEngine.RaycastHit hit = new RaycastHit ();
 					if (global::UnityEngine.Physics.Raycast (ray, out hit, global::UnityEngine.Mathf.Infinity, layerMask))
 					{
-						global::UnityEngine.Object.Instantiate (newObject, hit.point, ((global::UnityEngine.Component) this).transform.rotation);
-						if (((global::UnityEngine.Component) hit.transform).tag == "Finish")
+						global::UnityEngine.Object.Instantiate (newObject, hit.point, transform.rotation);
+						if (hit.transform.tag == "Finish")
 						{
-							global::UnityEngine.Object.Destroy (((global::UnityEngine.Component) hit.transform).gameObject);
+							global::UnityEngine.Object.Destroy (hit.transform.gameObject);
 						}
 					}
 				}

@@ -17,9 +17,9 @@ public class rayjavaDisparomalo2 : MonoBehaviour
 	public virtual void Update ()
 	{
 		AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));
-		global::UnityEngine.Object.Instantiate (newObject, ((global::UnityEngine.Component) this).transform.position, ((global::UnityEngine.Component) this).transform.rotation);
+		global::UnityEngine.Object.Instantiate (newObject, transform.position, transform.rotation);
 		contadorvidas.toques--;
-		((global::UnityEngine.Behaviour) this).enabled = false;
+		enabled = false;
 	}
 	public virtual void Main ()
 	{

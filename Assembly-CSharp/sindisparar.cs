@@ -11,10 +11,10 @@ public class sindisparar : MonoBehaviour
 	public System.Collections.IEnumerator Start ()
 	{
 		yield return new WaitForSeconds (3);
-		((global::UnityEngine.Behaviour) ((rayjavaDisparo) ((global::UnityEngine.Component) this).GetComponent(typeof(rayjavaDisparo)))).enabled = true;
+		((rayjavaDisparo) GetComponent(typeof(rayjavaDisparo))).enabled = true;
 	}
 	public virtual void Main ()
 	{
-		((global::UnityEngine.Behaviour) ((rayjavaDisparo) ((global::UnityEngine.Component) this).GetComponent(typeof(rayjavaDisparo)))).enabled = false;
+		((rayjavaDisparo) GetComponent(typeof(rayjavaDisparo))).enabled = false;
 	}
 }

@@ -17,37 +17,37 @@ public class vidaspantalla : MonoBehaviour
 		float value = contadorvidas.toques;
 		if (((value == 5)))
 		{
-			((global::UnityEngine.Component) this).guiTexture.texture = numero5;
+			guiTexture.texture = numero5;
 		}
 		else
 		{
 			if (((value == 4)))
 			{
-				((global::UnityEngine.Component) this).guiTexture.texture = numero4;
+				guiTexture.texture = numero4;
 			}
 			else
 			{
 				if (((value == 3)))
 				{
-					((global::UnityEngine.Component) this).guiTexture.texture = numero3;
+					guiTexture.texture = numero3;
 				}
 				else
 				{
 					if (((value == 2)))
 					{
-						((global::UnityEngine.Component) this).guiTexture.texture = numero2;
+						guiTexture.texture = numero2;
 					}
 					else
 					{
 						if (((value == 1)))
 						{
-							((global::UnityEngine.Component) this).guiTexture.texture = numero1;
+							guiTexture.texture = numero1;
 						}
 						else
 						{
 							if (((value == 0)))
 							{
-								((global::UnityEngine.Component) this).guiTexture.texture = numero0;
+								guiTexture.texture = numero0;
 							}
 						}
 					}
