@@ -16,7 +16,7 @@ public class campana : MonoBehaviour
 		yield return new WaitForSeconds (7.3f);
 		al = 1;
 		AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));
-		global::UnityEngine.Object.Destroy (gameObject);
+		Destroy (gameObject);
 	}
 	public virtual void Main ()
 	{

@@ -23,7 +23,7 @@ public class malo1 : MonoBehaviour
 			yield return new WaitForSeconds (espera);
 			((rayjavaDisparomalo1) target.GetComponent(typeof(rayjavaDisparomalo1))).enabled = true;
 			((rayjavaDisparomalo2) target2.GetComponent(typeof(rayjavaDisparomalo2))).enabled = true;
-			global::UnityEngine.AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));
+			AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));
 		}
 	}
 	public virtual void Main ()

@@ -16,18 +16,18 @@ public class rayjava : MonoBehaviour
 		// Uses only touches that begin this frame, so a held finger fires once.
 		foreach (Touch touch in Input.touches)
 		{
-			if (touch.phase == global::UnityEngine.TouchPhase.Began)
+			if (touch.phase == TouchPhase.Began)
 			{
-				Ray ray = global::UnityEngine.Camera.main.ScreenPointToRay (touch.position);
-				global::UnityEngine.RaycastHit hit = new RaycastHit ();
-				if (global::UnityEngine.Physics.Raycast (ray, out hit, global::UnityEngine.Mathf.Infinity, layerMask))
+				Ray ray = Camera.main.ScreenPointToRay (touch.position);
+				RaycastHit hit = new RaycastHit ();
+				if (Physics.Raycast (ray, out hit, Mathf.Infinity, layerMask))
 				{
-					global::UnityEngine.Object.Instantiate (newObject, hit.point, transform.rotation);
+					Instantiate (newObject, hit.point, transform.rotation);
 					// Only objects tagged "Finish" are destroyed; every hit still spawns newObject
 					// where it hit.
 					if (hit.transform.tag == "Finish")
 					{
-						global::UnityEngine.Object.Destroy (hit.transform.gameObject);
+						Destroy (hit.transform.gameObject);
 					}
 				}
 			}

@@ -22,20 +22,20 @@ public class rayjavaDisparo : MonoBehaviour
 	{
 		foreach (Touch touch in Input.touches)
 		{
-			if (touch.phase == global::UnityEngine.TouchPhase.Began)
+			if (touch.phase == TouchPhase.Began)
 			{
 				if (disparo > 0)
 				{
 					disparo--;
 					AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));
-					Ray ray = global::UnityEngine.Camera.main.ScreenPointToRay (touch.position);
-					global::UnityEngine.RaycastHit hit = new RaycastHit ();
-					if (global::UnityEngine.Physics.Raycast (ray, out hit, global::UnityEngine.Mathf.Infinity, layerMask))
+					Ray ray = Camera.main.ScreenPointToRay (touch.position);
+					RaycastHit hit = new RaycastHit ();
+					if (Physics.Raycast (ray, out hit, Mathf.Infinity, layerMask))
 					{
-						global::UnityEngine.Object.Instantiate (newObject, hit.point, transform.rotation);
+						Instantiate (newObject, hit.point, transform.rotation);
 						if (hit.transform.tag == "Finish")
 						{
-							global::UnityEngine.Object.Destroy (hit.transform.gameObject);
+							Destroy (hit.transform.gameObject);
 						}
 					}
 				}

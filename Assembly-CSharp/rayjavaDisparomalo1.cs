@@ -16,7 +16,7 @@ public class rayjavaDisparomalo1 : MonoBehaviour
 	public virtual void Update ()
 	{
 		AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));
-		global::UnityEngine.Object.Instantiate (newObject, transform.position, transform.rotation);
+		Instantiate (newObject, transform.position, transform.rotation);
 		contadorvidas.toques--;
 		enabled = false;
 	}
