@@ -15,12 +15,10 @@ public class malo1 : MonoBehaviour
 	/// </summary>
 	public System.Collections.IEnumerator Start ()
 	{
-		float espera;
 		while (true)
 		{
 			// Read each pass, so a change to segundos applies from the next wait.
-			espera = segundos;
-			yield return new WaitForSeconds (espera);
+			yield return new WaitForSeconds (segundos);
 			((rayjavaDisparomalo1) target.GetComponent(typeof(rayjavaDisparomalo1))).enabled = true;
 			((rayjavaDisparomalo2) target2.GetComponent(typeof(rayjavaDisparomalo2))).enabled = true;
 			AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));

@@ -19,7 +19,7 @@ public class rayjava : MonoBehaviour
 			if (touch.phase == TouchPhase.Began)
 			{
 				Ray ray = Camera.main.ScreenPointToRay (touch.position);
-				RaycastHit hit = new RaycastHit ();
+				RaycastHit hit;
 				if (Physics.Raycast (ray, out hit, Mathf.Infinity, layerMask))
 				{
 					Instantiate (newObject, hit.point, transform.rotation);

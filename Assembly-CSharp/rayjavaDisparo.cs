@@ -29,7 +29,7 @@ public class rayjavaDisparo : MonoBehaviour
 					disparo--;
 					AudioSource.PlayClipAtPoint (clip, new Vector3 (5, 1, 2));
 					Ray ray = Camera.main.ScreenPointToRay (touch.position);
-					RaycastHit hit = new RaycastHit ();
+					RaycastHit hit;
 					if (Physics.Raycast (ray, out hit, Mathf.Infinity, layerMask))
 					{
 						Instantiate (newObject, hit.point, transform.rotation);

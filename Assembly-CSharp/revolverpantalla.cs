@@ -20,44 +20,43 @@ public class revolverpantalla : MonoBehaviour
 	{
 		// Only whole values from 0 to 6 change the texture; any other value keeps the last one
 		// shown.
-		float value = rayjavaDisparo.disparo;
-		if (((value == 6)))
+		if (rayjavaDisparo.disparo == 6)
 		{
 			guiTexture.texture = numero6;
 		}
 		else
 		{
-			if (((value == 5)))
+			if (rayjavaDisparo.disparo == 5)
 			{
 				guiTexture.texture = numero5;
 			}
 			else
 			{
-				if (((value == 4)))
+				if (rayjavaDisparo.disparo == 4)
 				{
 					guiTexture.texture = numero4;
 				}
 				else
 				{
-					if (((value == 3)))
+					if (rayjavaDisparo.disparo == 3)
 					{
 						guiTexture.texture = numero3;
 					}
 					else
 					{
-						if (((value == 2)))
+						if (rayjavaDisparo.disparo == 2)
 						{
 							guiTexture.texture = numero2;
 						}
 						else
 						{
-							if (((value == 1)))
+							if (rayjavaDisparo.disparo == 1)
 							{
 								guiTexture.texture = numero1;
 							}
 							else
 							{
-								if (((value == 0)))
+								if (rayjavaDisparo.disparo == 0)
 								{
 									guiTexture.texture = numero0;
 								}

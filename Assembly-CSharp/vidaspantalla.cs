@@ -14,38 +14,37 @@ public class vidaspantalla : MonoBehaviour
 	{
 		// Only whole values from 0 to 5 change the texture; any other value, such as a negative
 		// count, keeps the last one shown.
-		float value = contadorvidas.toques;
-		if (((value == 5)))
+		if (contadorvidas.toques == 5)
 		{
 			guiTexture.texture = numero5;
 		}
 		else
 		{
-			if (((value == 4)))
+			if (contadorvidas.toques == 4)
 			{
 				guiTexture.texture = numero4;
 			}
 			else
 			{
-				if (((value == 3)))
+				if (contadorvidas.toques == 3)
 				{
 					guiTexture.texture = numero3;
 				}
 				else
 				{
-					if (((value == 2)))
+					if (contadorvidas.toques == 2)
 					{
 						guiTexture.texture = numero2;
 					}
 					else
 					{
-						if (((value == 1)))
+						if (contadorvidas.toques == 1)
 						{
 							guiTexture.texture = numero1;
 						}
 						else
 						{
-							if (((value == 0)))
+							if (contadorvidas.toques == 0)
 							{
 								guiTexture.texture = numero0;
 							}
