@@ -38,7 +38,7 @@ public class pausegui : MonoBehaviour
 		GUI.skin = guiSkin;
 		// Scales the GUI so layout written for 1200 pixels of height fits any screen; for example,
 		// at 600 pixels high everything is drawn at half size.
-		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (Screen.height / nativeVerticalResolution, Screen.height / nativeVerticalResolution, 1.0f));
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (Screen.height / nativeVerticalResolution, Screen.height / nativeVerticalResolution, 1.0f));
 		if (isPaused)
 		{
 			if (GUI.Button (new Rect ((Screen.width / 2), 480, 140.0f, 70.0f), "Quit", "button2"))

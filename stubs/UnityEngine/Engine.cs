@@ -82,7 +82,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in Scripts ().Where (b => b.enabled && b.started))
 			{
 				GUI.skin = null;
-				GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (1, 1, 1));
+				GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (1, 1, 1));
 				Send (b, "OnGUI");
 			}
 			foreach (Object d in destroys)
